@@ -4,6 +4,11 @@ using UnityEngine;
 [Serializable]
 public partial class CarCameraScript : UnityEngine.MonoBehaviour
 {
+    public UnityEngine.Transform car;
+    public float distance, height, rotationDamping, heightDamping, zoomRacio, DefaultFOV;
+    public bool rotate;
+    private UnityEngine.Vector3 rotationVector;
+
     public CarCameraScript()
     {
         distance = 6.4f;
