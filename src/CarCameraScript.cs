@@ -43,7 +43,6 @@ public partial class CarCameraScript : UnityEngine.MonoBehaviour
 
     public virtual void FixedUpdate()
     {
-        var localVelocity = car.InverseTransformDirection(car.GetComponent<UnityEngine.Rigidbody>().velocity);
         // LateUpdate chases this stored heading, so the camera turns only as fast as physics steps
         // update it.
         rotationVector.y = car.eulerAngles.y;

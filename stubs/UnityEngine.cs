@@ -40,5 +40,4 @@ public class Transform : Component
     internal Component[] components;
     public Transform(params Component[] components) { this.components = components; foreach (var component in components.Append(this)) component.transform = this; }
     public void LookAt(Transform target) { var direction = target.position - position; eulerAngles.y = (MathF.Atan2(direction.x, direction.z) * 180 / MathF.PI + 360) % 360; }
-    public Vector3 InverseTransformDirection(Vector3 direction) => Quaternion.Euler(0, -eulerAngles.y, 0) * direction;
 }
